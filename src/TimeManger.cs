@@ -20,6 +20,7 @@ public class TimeManger : MonoBehaviour {
             _GamePlay.GameOver();
             AudioListener.pause = true;
             Time.timeScale = 1;
+            enabled = false;
         }
         // Shows whole seconds, so 2.6 remaining is shown as 3.
         Counter.text = ": " + Mathf.RoundToInt(EndingTime);

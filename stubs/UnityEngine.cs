@@ -19,24 +19,20 @@ public class GameObject {
     public void SetActive(bool value) => activeSelf = value;
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-    public T AddComponent<T>() where T : Component, new()
-    {
-        components.Add(new T { gameObject = this });
-        return (T)components[^1];
-    }
+    public T AddComponent<T>() where T : Component, new() { components.Add(new T { gameObject = this }); return (T)components[^1]; }
 
-    public void SendMessage(string name, object value = null) => components.ToList().ForEach(c => c.Call(name, value));
+    public void SendMessage(string name, object value) => components.ToList().ForEach(c => c.Call(name, value));
 
     public static void Frame(float seconds)
     {
         time += Time.deltaTime = seconds * Time.timeScale;
-        foreach (var script in scene.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray())
+        foreach (var script in scene.SelectMany(o => o.components.OfType<MonoBehaviour>().Where(s => o.activeSelf && s.enabled)).ToArray())
         {
             if (started.Add(script)) script.Call("Start");
             script.Call("Update");
         }
-        foreach (var routine in routines.Keys.ToArray())
-            if (routines.GetValueOrDefault(routine, float.MaxValue) <= time) Resume(routine);
+        foreach (var (routine, at) in routines.ToArray())
+            if (at <= time) Resume(routine);
     }
 
     internal static void Resume(IEnumerator routine) =>
@@ -46,14 +42,12 @@ public class GameObject {
 public class Component {
     public GameObject gameObject;
 
-    internal object Call(string name, object value = null)
-    {
-        var method = GetType().GetMethod(name, Public | NonPublic | Instance);
-        return method?.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value });
-    }
+    internal object Call(string name, object value = null) =>
+        GetType().GetMethod(name, Public | NonPublic | Instance)?.Invoke(this, value == null ? null : new[] { value });
 }
 
 public class MonoBehaviour : Component {
+    public bool enabled = true;
     public void StartCoroutine(string methodName, object value) => GameObject.Resume((IEnumerator)Call(methodName, value));
 }
 

@@ -84,6 +84,8 @@ public class Tests {
         Equal(": 3", timer.Counter.text);
         Frame(3);
         True(manager.GameOverPanel.activeSelf && AudioListener.pause);
+        Frame(1);
+        Equal(": 0", timer.Counter.text);
     }
 
     [Fact]
